@@ -515,4 +515,323 @@ namespace TorreDor
                         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string psString,
                         out bool pbOk);
     }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("BAEC464D-9E5B-43BB-9B40-36887F13D267")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleTimeInputSetup
+    {
+        void Preset();
+
+        void Autozero();
+
+        void SetConnectorImpedance(
+                        [System.Runtime.InteropServices.In()] VsaHwConnType conn,
+                        [System.Runtime.InteropServices.In()] double dImp);
+    }
+
+    /// <summary>
+    /// Coclass interface: it shares the GUID of IRoleTimeInputSetup and lets callers write
+    /// new VsaTimeInputDigital().
+    /// </summary>
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("BAEC464D-9E5B-43BB-9B40-36887F13D267")]
+    [System.Runtime.InteropServices.CoClass(typeof(VsaTimeInputDigitalClass))]
+    public interface VsaTimeInputDigital : IRoleTimeInputSetup
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("BAEC464D-9E5B-43BB-9B40-36887F13D267")]
+    [System.Runtime.InteropServices.CoClass(typeof(VsaTimeInputE1438Class))]
+    public interface VsaTimeInputE1438 : IRoleTimeInputSetup
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("42E7D606-0294-462B-BD5E-45B1954DD86F")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleTimeInputData
+    {
+        void MeasStart();
+
+        void MeasStop();
+
+        void DataReadRaw(
+                        [System.Runtime.InteropServices.In()] int count,
+                        [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object vData,
+                        out bool bOverload);
+
+        void DataRead(
+                        [System.Runtime.InteropServices.In()] int nPnts,
+                        [System.Runtime.InteropServices.In()] double scale,
+                        [System.Runtime.InteropServices.In(), System.Runtime.InteropServices.Out()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object vData,
+                        out bool bOverload);
+
+        double ScaleFactor { get; }
+
+        short DataType { get; }
+
+        int Points { get; }
+
+        void SyncWait();
+
+        void MeasInit();
+
+        void TriggerCorrection(
+                        out double dDelay,
+                        out double dLoPhase);
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("1B9F1F94-40E3-4975-A617-6644014CCA23")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleTimeInputMeas
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("E9DF5FF4-9ABE-4578-B4C1-163D984F13C9")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleTimeInputInfo
+    {
+        void CenterFreqLimits(
+                        out double cf_min,
+                        out double cf_max,
+                        out double res);
+
+        void SamplingParameters(
+                        out double pMaxSampleR,
+                        out short pMaxDecimation);
+
+        void SettleTimes(
+                        [System.Runtime.InteropServices.In()] int filterLevel,
+                        out double analogSettle,
+                        out double digitalSettle);
+
+        void CaptureSize(
+                        [System.Runtime.InteropServices.In()] bool bZoom,
+                        [System.Runtime.InteropServices.In()] double dBw,
+                        out int pMin,
+                        out int pMax);
+
+        [System.Runtime.CompilerServices.SpecialName]
+        int get_TrigInfo(
+                        [System.Runtime.InteropServices.In()] VsaTrigType eTrigType);
+
+        void ValidFreqLimits(
+                        out double dMin,
+                        out double dMax);
+
+        void ConnectionTable(
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pImp,
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pConn);
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("D769249D-6BF8-48D7-9CCC-3A62EE3559A7")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleDigitalInputInfo
+    {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        object GetModNames();
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        object GetModBusNames(
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sModule);
+
+        void SetTimeInputInfoDependencies(
+                        [System.Runtime.InteropServices.In()] double dInfoCenterFreq,
+                        [System.Runtime.InteropServices.In()] double dInfoSampleRate,
+                        [System.Runtime.InteropServices.In()] double dInfoTrigDelay,
+                        [System.Runtime.InteropServices.In()] VsaTrigType eInfoTrigType,
+                        [System.Runtime.InteropServices.In()] VsaDigitalInputType eInfoInputType,
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sInfoModule,
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sInfoIBus,
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sInfoQBus);
+
+        void GetDefaults(
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string sModName,
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string sBusName1,
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string sBusName2,
+                        out VsaDigitalInputType eInfoInputType);
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("AA03E374-5727-426C-A973-15160E93B494")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleDigitalInputSetup
+    {
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        object GetModuleNames();
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)]
+        object GetToolNames(
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sModule);
+
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        string GetToolModule(
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sTool);
+
+        [System.Runtime.CompilerServices.SpecialName]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
+        string get_BusName(
+                        [System.Runtime.InteropServices.In()] int index);
+
+        [System.Runtime.CompilerServices.SpecialName]
+        void set_BusName(
+                        [System.Runtime.InteropServices.In()] int index,
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string pVal);
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("552E2382-505C-4A34-B939-7A33BC289065")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IVisaConfigure
+    {
+        void SendMessage(
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] string sMsg);
+
+        void ReadResponse(
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string sResponse);
+
+        void ConfigHw();
+
+        void ReleaseHw();
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("1B7D64D6-0F2C-487F-B2B0-CFB39D661F99")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleCounter
+    {
+        void MakeZoomedMeas(
+                        [System.Runtime.InteropServices.In()] double dCenterF,
+                        [System.Runtime.InteropServices.In()] double dSpan,
+                        [System.Runtime.InteropServices.In()] double dDuration,
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object pDataVect,
+                        out double pdMeasSpan,
+                        out int pnBlocksize);
+
+        void MeasStart();
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("ADBC4D17-177C-4EBF-A128-87C9C06E105A")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleTimeInputTriggerArmInfo
+    {
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("3820DDFA-7F1C-41CE-A7D9-EBADE6942D2C")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleTimeInputScalarInfo
+    {
+        void MeasFreqLimits(
+                        out double dMinMeasFreq,
+                        out double dMaxMeasFreq);
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("792F4EA2-CD32-4BF5-B1B1-2430C2E7B5D9")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleChannelSync
+    {
+        VsaSyncModeType SyncMode
+        {
+            get;
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        double CenterFreq
+        {
+            [param: System.Runtime.InteropServices.In()]
+            set;
+        }
+
+        void MasterSync(
+                        [System.Runtime.InteropServices.In()] int cSlaves,
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ref IRoleChannelSync ppRoleChSync);
+
+        void MasterCenterFreqSync(
+                        [System.Runtime.InteropServices.In()] double dCenterF,
+                        [System.Runtime.InteropServices.In()] int cSlaves,
+                        [System.Runtime.InteropServices.In()]
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] ref IRoleChannelSync ppRoleChSync);
+
+        void SyncWait();
+
+        void ForceToIdle();
+
+        void ReleaseIdle();
+
+        void PrepareFilterSync();
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("806ED458-C62D-4154-91B8-2FE1EB468CE7")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IExtRef
+    {
+        void ExtFreqLimits(
+                        out double pMaxFreq,
+                        out double pMinFreq,
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] out object pFreqTable);
+
+        void CheckStatus(
+                        out bool pbLocked,
+                        out bool pbExtSig);
+
+        void StatusString(
+                        [System.Runtime.InteropServices.In()] bool bMaster,
+                        [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)] out string psString,
+                        out bool pbOk);
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.Guid("2BCBA0CB-29D4-4944-8CE2-B58755DFAECA")]
+    [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRoleTriggerHoldoff
+    {
+    }
+
+    public enum VsaHwConnType
+    {
+        Input = 0,
+        ExtTrigger = 1,
+    }
+
+    public enum VsaTrigType
+    {
+        FreeRun = 0,
+        Channel = 1,
+        External = 2,
+    }
+
+    public enum VsaDigitalInputType
+    {
+        Real = 0,
+        Complex = 1,
+    }
+
+    public enum VsaSyncModeType
+    {
+        Independent = 0,
+        Master = 1,
+        Slave = 2,
+    }
 }
