@@ -10,7 +10,7 @@ namespace TorreDor.Stubs
     /// <summary>
     /// The roles that both instruments share.
     /// </summary>
-    public abstract class TimeInput : IRoleTimeInputSetup, IRoleTimeInputData, IRoleTimeInputInfo, IVisaConfigure
+    internal abstract class TimeInput : IRoleTimeInputSetup, IRoleTimeInputData, IRoleTimeInputInfo, IVisaConfigure
     {
         protected const double MinSampleRate = 1e3;
         protected const double SpanPerSampleRate = 1 / 2.56;
@@ -92,12 +92,11 @@ namespace TorreDor.Stubs
         double[] Read(int count, double scale, double fullScale, out bool overload)
         {
             double load = impedances[(int)VsaHwConnType.Input];
-            double amplitude = captured ? load / (load + SourceImpedance) : 0;
             var data = new double[count];
             overload = false;
             for (int i = 0; i < count; i++, position++)
             {
-                data[i] = scale * (captured ? offset : 0) + scale * amplitude * Math.Sin(2 * Math.PI * position / SignalPeriod);
+                data[i] = captured ? scale * (offset + load / (load + SourceImpedance) * Math.Sin(2 * Math.PI * position / SignalPeriod)) : 0;
                 overload |= Math.Abs(data[i]) > fullScale;
             }
             ScaleFactor = scale;
@@ -210,7 +209,7 @@ namespace TorreDor.Stubs
         }
     }
 
-    public class DigitalInput : TimeInput, VsaTimeInputDigital, IRoleTimeInputMeas, IRoleDigitalInputInfo, IRoleDigitalInputSetup
+    internal class DigitalInput : TimeInput, VsaTimeInputDigital, IRoleTimeInputMeas, IRoleDigitalInputInfo, IRoleDigitalInputSetup
     {
         static readonly Dictionary<string, string[]> moduleBuses = new Dictionary<string, string[]>
         {
@@ -293,7 +292,7 @@ namespace TorreDor.Stubs
         }
     }
 
-    public class Digitizer : TimeInput, VsaTimeInputE1438, IRoleCounter, IRoleTimeInputTriggerArmInfo, IRoleTimeInputScalarInfo, IRoleChannelSync, IVisaConfigure, IExtRef, IRoleTriggerHoldoff
+    internal class Digitizer : TimeInput, VsaTimeInputE1438, IRoleCounter, IRoleTimeInputTriggerArmInfo, IRoleTimeInputScalarInfo, IRoleChannelSync, IVisaConfigure, IExtRef, IRoleTriggerHoldoff
     {
         static readonly double[] referenceFrequencies = { 1e6, 5e6, 10e6 };
 

@@ -39,7 +39,7 @@ namespace TorreDor.Stubs
     [System.Runtime.InteropServices.ComImport()]
     [System.Runtime.InteropServices.Guid("00000001-0000-0000-C000-000000000046")]
     [System.Runtime.InteropServices.InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IClassFactory
+    internal interface IClassFactory
     {
         [System.Runtime.InteropServices.PreserveSig()]
         int CreateInstance(IntPtr outer, ref Guid iid, out IntPtr ppv);
@@ -51,7 +51,7 @@ namespace TorreDor.Stubs
     /// <summary>
     /// Makes a new stand-in instrument for each CreateInstance, so each new is an instrument of its own.
     /// </summary>
-    public class ClassFactory : IClassFactory
+    internal class ClassFactory : IClassFactory
     {
         readonly Func<object> create;
 
