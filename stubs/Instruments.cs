@@ -292,7 +292,7 @@ namespace TorreDor.Stubs
         }
     }
 
-    internal class Digitizer : TimeInput, VsaTimeInputE1438, IRoleCounter, IRoleTimeInputTriggerArmInfo, IRoleTimeInputScalarInfo, IRoleChannelSync, IVisaConfigure, IExtRef, IRoleTriggerHoldoff
+    internal class Digitizer : TimeInput, VsaTimeInputE1438, IRoleCounter, IRoleTimeInputTriggerArmInfo, IRoleTimeInputScalarInfo, IRoleChannelSync, IExtRef, IRoleTriggerHoldoff
     {
         static readonly double[] referenceFrequencies = { 1e6, 5e6, 10e6 };
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using TorreDor;
 using Xunit;
 
 namespace TorreDor.Tests
