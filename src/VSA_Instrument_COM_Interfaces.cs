@@ -1,6 +1,3 @@
-#pragma warning disable 108
-#pragma warning disable 114
-
 namespace TorreDor
 {
     /// <summary>
