@@ -11,8 +11,6 @@ namespace TorreDor
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     public class VsaTimeInputDigitalClass : IRoleTimeInputSetup, VsaTimeInputDigital, IRoleTimeInputData, IRoleTimeInputMeas, IRoleTimeInputInfo, IRoleDigitalInputInfo, IRoleDigitalInputSetup, IVisaConfigure
     {
-        // Methods:
-        //
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Preset();
 
@@ -54,8 +52,6 @@ namespace TorreDor
                         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object vData,
                         out bool bOverload);
 
-        // Properties:
-        //
         extern double IRoleTimeInputData.ScaleFactor
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -246,8 +242,6 @@ namespace TorreDor
     [System.Runtime.InteropServices.Guid("8AE87537-DAF4-11D2-895B-080009EC5684")]
     public class VsaTimeInputE1438Class : IRoleTimeInputSetup, VsaTimeInputE1438, IRoleTimeInputData, IRoleCounter, IRoleTimeInputInfo, IRoleTimeInputTriggerArmInfo, IRoleTimeInputScalarInfo, IRoleChannelSync, IVisaConfigure, IExtRef, IRoleTriggerHoldoff
     {
-        // Methods:
-        //
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Preset();
 
@@ -289,8 +283,6 @@ namespace TorreDor
                         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] ref object vData,
                         out bool bOverload);
 
-        // Properties:
-        //
         extern double IRoleTimeInputData.ScaleFactor
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
