@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
 
 namespace TorreDor.Stubs
 {
@@ -18,7 +19,6 @@ namespace TorreDor.Stubs
         const double FullScale = 1;
         const int SignalPeriod = 16;
         const int MemorySamples = 1 << 22;
-        const short VtI2 = 2, VtR8 = 5;
         static readonly double[] defaultImpedances = { 50, 1e6 };   // by VsaHwConnType
 
         protected readonly double maxSampleRate;
@@ -107,14 +107,14 @@ namespace TorreDor.Stubs
         public void DataRead(int nPnts, double scale, ref object vData, out bool bOverload)
         {
             vData = Read(nPnts, scale, FullScale, out bOverload);
-            DataType = VtR8;
+            DataType = (short)VarEnum.VT_R8;
         }
 
         public void DataReadRaw(int count, ref object vData, out bool bOverload)
         {
             vData = Read(count, short.MaxValue, short.MaxValue, out bOverload)
                 .Select(x => (short)Math.Round(Math.Max(short.MinValue, Math.Min(short.MaxValue, x)))).ToArray();
-            DataType = VtI2;
+            DataType = (short)VarEnum.VT_I2;
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Runtime.InteropServices;
 using Xunit;
 
 namespace TorreDor.Tests
@@ -76,13 +77,13 @@ namespace TorreDor.Tests
                 Assert.Contains(samples, x => x != 0);
                 Assert.Equal(16, data.Points);
                 Assert.Equal(0.5, data.ScaleFactor);
-                Assert.Equal(5, data.DataType);
+                Assert.Equal((short)VarEnum.VT_R8, data.DataType);
 
                 object raw = null;
                 data.DataReadRaw(4, ref raw, out overload);
                 Assert.Equal(4, ((short[])raw).Length);
                 Assert.Equal(4, data.Points);
-                Assert.Equal(2, data.DataType);
+                Assert.Equal((short)VarEnum.VT_I2, data.DataType);
 
                 double delay, loPhase;
                 data.TriggerCorrection(out delay, out loPhase);
