@@ -9,9 +9,6 @@ namespace TorreDor.Stubs
 {
     public static class Registry
     {
-        const uint ClsctxInprocServer = 1;
-        const uint RegclsMultipleUse = 1;
-
         /// <summary>
         /// Call before the first new of a wrapper class; a second call replaces the factories.
         /// </summary>
@@ -24,15 +21,15 @@ namespace TorreDor.Stubs
         static void Register(Guid clsid, Func<object> create)
         {
             uint cookie;
-            Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, new ClassFactory(create), ClsctxInprocServer, RegclsMultipleUse, out cookie));
+            Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref clsid, new ClassFactory(create), RegistrationClassContext.InProcessServer, RegistrationConnectionType.MultipleUse, out cookie));
         }
 
         [System.Runtime.InteropServices.DllImport("ole32.dll")]
         static extern int CoRegisterClassObject(
                         ref Guid clsid,
                         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.IUnknown)] object factory,
-                        uint context,
-                        uint flags,
+                        RegistrationClassContext context,
+                        RegistrationConnectionType flags,
                         out uint cookie);
     }
 
