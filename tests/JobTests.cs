@@ -95,7 +95,7 @@ namespace TorreDor.Tests
         [Xunit.Fact]
         public void DataReadSetsOverloadOnlyPastFullScale()
         {
-            var input = (IRoleTimeInputData)new VsaTimeInputE1438Class();
+            var input = new VsaTimeInputE1438Class();
             bool overload;
             Capture(input, 16, 0.5, out overload);
             Assert.False(overload);
